@@ -12,7 +12,7 @@ namespace Zalbevan.LanleTec
     /// Queries the local source-list endpoint and flattens each discovered camera into a
     /// "name/version/address/format" string for camera pickers.
     /// </summary>
-    public class BdCamCtrlData
+    public partial class BdCamCtrlData
     {
         public List<string> GetSourceList()
         {

@@ -11,11 +11,6 @@ namespace Zalbevan.LanleTec
 
     partial class CtrlDataManager
     {
-
-        int m_channelNumber; // Which NDI channel this page is interacting with. 
-        public ControlsData m_CtrlData; // All information gathered from the camera. 
-        bool m_bBtnStateChanged;
-        bool m_bSliderStateChanged;
         /// <summary>
         /// Returns true only when the channel is nonzero and the request and JSON parse both
         /// succeed. On false, every section of m_CtrlData keeps its previous values.

@@ -7,18 +7,6 @@ namespace Zalbevan.LanleTec
     internal partial class CtrlDataManager
     {
         /// <summary>
-        /// The channel index sent as "idx" with every command. It starts at 0 and is read when each
-        /// command is built.
-        /// </summary>
-        private int m_channelNumber = 0;
-
-        /// <summary>
-        /// Holds the current settings as display values. On/off and mode settings are stored as
-        /// text, and numeric settings are stored as the raw value received.
-        /// </summary>
-        public ControlsData m_CtrlData;
-
-        /// <summary>
         /// Stores the value as display text: 0 gives "Off" and 1 gives "On". Any other value leaves
         /// the previous text in place. The other two-state updaters below follow the same rule.
         /// </summary>

@@ -8,9 +8,6 @@ namespace Zalbevan.LanleTec
 
     partial class CtrlDataManager
     {
-        private Pages m_eCurrentPage;
-        private int m_nVersionNumber;
-        public ControlsData m_CtrlData;
 
         /// <summary>
         /// Builds the button labels for one menu page, in display order. The list index is the

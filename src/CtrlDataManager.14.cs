@@ -1,6 +1,5 @@
 namespace Zalbevan.LanleTec
 {
-    using Zalbevan.PCtrlApi;
     using Newtonsoft.Json.Linq;
 
     using static System.Net.Mime.MediaTypeNames;

@@ -6,8 +6,6 @@ namespace Zalbevan.LanleTec
 
     internal partial class CtrlDataManager
     {
-        public ControlsData m_CtrlData;
-
         /// <summary>
         /// Copies the camera's reported PTZ values into m_CtrlData; GetAPIData is dynamic, so
         /// member lookups and comparisons bind at run time.

@@ -5,11 +5,6 @@ namespace Zalbevan.LanleTec
 
     partial class CtrlDataManager
     {
-        /// <summary>
-        /// Assigned field by field below.
-        /// </summary>
-        public ControlsData m_CtrlData;
-
         #region Update all color matrix control data
 
         private void UpdateCMatrixData(in dynamic GetAPIData)

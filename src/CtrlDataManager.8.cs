@@ -4,8 +4,6 @@ namespace Zalbevan.LanleTec
 
     partial class CtrlDataManager
     {
-        public ControlsData m_CtrlData;
-
         /// <summary>
         /// Each accessory reads 0 as "Off" and 1 as "On"; any other value leaves the stored string
         /// as it was. The field checks run in order, so one that throws stops the later ones and
