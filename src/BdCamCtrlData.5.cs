@@ -10,8 +10,8 @@ namespace Zalbevan.LanleTec
         /// <summary>
         /// Builds the rotary dial labels for the current selection group, mode, firmware generation
         /// from GetVersion, and dial page. Each call returns a new list, and the list order is the
-        /// dial order. A caller should expect lists of varying length, a list holding a single
-        /// empty string, or null from one branch.
+        /// dial order. A caller should expect lists of varying length, or a list holding a single
+        /// empty string.
         /// </summary>
         public IEnumerable<String> GetEncoderRotateActionNames()
         {
@@ -30,7 +30,7 @@ namespace Zalbevan.LanleTec
                 if (m_CtrlManager.m_CtrlData.expMode == "FULL-AUTO")
                 {
                     // Generations 4 to 9 have only page 0 in FULL-AUTO. Page 0 lists five labels,
-                    // channel included.
+                    // channel included; other pages get a single empty label.
                     if (k == 6 || k == 7 || k == 8 || k == 9 || k == 4 || k == 5)
                     {
                         if (page == 0)
@@ -47,10 +47,8 @@ namespace Zalbevan.LanleTec
                         }
                         else
                         {
-                            // This is the only branch that returns null rather than a list. A
-                            // FULL-AUTO caller on generations 4 to 9 must handle null whenever
-                            // page is not 0.
-                            return null;
+                            actions.Add("");
+                            return actions;
                         }
                     }
                     else if (k == 10 || k == 11 || k == 12)

@@ -173,9 +173,20 @@ namespace Zalbevan.LanleTec
                     else if (actionParameter.StartsWith("Exposure"))
                     {
                         m_CtrlManager.m_CtrlData.expModeSelection = true;
-                        // Exposure always opens on exposurePageFullAuto1 for every model. This is
-                        // unlike the FULL-AUTO selection below, which picks the page by model.
-                        m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto1);
+                        // Exposure opens on the full-auto page of the model's group, as the
+                        // FULL-AUTO selection below does.
+                        if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
+                        {
+                            m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto1);
+                        }
+                        else if (deviceModelNumber == 0 || deviceModelNumber == 1 || deviceModelNumber == 2 || deviceModelNumber == 3)
+                        {
+                            m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto2);
+                        }
+                        else
+                        {
+                            m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto3);
+                        }
 
                     }
                     else if (actionParameter.StartsWith("Tr_Mode"))
@@ -278,14 +289,14 @@ namespace Zalbevan.LanleTec
                         // was.
                         if (m_CtrlManager.m_CtrlData.focusMode == "Auto")
                         {
-                            m_CtrlManager.UpdatefocusmodeValue(1);
-                            m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.focusmode, 1);
+                            m_CtrlManager.UpdatefocusmodeValue(0);
+                            m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.focusmode, 0);
                             m_CtrlManager.SetCurrentPage(Pages.ptzPage2);
                         }
                         else if (m_CtrlManager.m_CtrlData.focusMode == "Manual")
                         {
-                            m_CtrlManager.UpdatefocusmodeValue(0);
-                            m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.focusmode, 0);
+                            m_CtrlManager.UpdatefocusmodeValue(1);
+                            m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.focusmode, 1);
                             m_CtrlManager.SetCurrentPage(Pages.ptzPage1);
                         }
                         m_CtrlManager.m_CtrlData.ptzModeSelection = true;
@@ -504,6 +515,7 @@ namespace Zalbevan.LanleTec
                             m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.CompLevel, 2);
                         }
                         m_CtrlManager.SetCurrentPage(Pages.advancedPage);
+                        m_CtrlManager.m_CtrlData.levelSelection = false;
                         m_CtrlManager.m_CtrlData.advancedModeSelection = true;
                     }
                     else if (actionParameter.StartsWith("Bright Comp"))
@@ -548,23 +560,22 @@ namespace Zalbevan.LanleTec
                     }
                     else if (actionParameter.StartsWith("PATTERN") || actionParameter.StartsWith("STANDARD") || actionParameter.StartsWith("STRAIGHT"))
                     {
-                        // The cached index and the command value differ on purpose. The cached
-                        // index is PATTERN 0, STANDARD 1, STRAIGHT 2, while the command sends
-                        // PATTERN 2, STANDARD 0, STRAIGHT 1. Both tables must be changed together.
+                        // The stored label and the command use the same code: PATTERN 2,
+                        // STANDARD 0, STRAIGHT 1, as the gamma parser reads them.
                         if (actionParameter == "PATTERN")
                         {
-                            m_CtrlManager.UpdateGammaModeValue(0);
+                            m_CtrlManager.UpdateGammaModeValue(2);
                             m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.GammaMode, 2);
                         }
                         else if (actionParameter == "STANDARD")
                         {
 
-                            m_CtrlManager.UpdateGammaModeValue(1);
+                            m_CtrlManager.UpdateGammaModeValue(0);
                             m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.GammaMode, 0);
                         }
                         else if (actionParameter == "STRAIGHT")
                         {
-                            m_CtrlManager.UpdateGammaModeValue(2);
+                            m_CtrlManager.UpdateGammaModeValue(1);
                             m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.GammaMode, 1);
                         }
                         m_CtrlManager.SetCurrentPage(Pages.gammaPage);
@@ -630,13 +641,13 @@ namespace Zalbevan.LanleTec
                         }
                         else if (actionParameter == "MIDDLE")
                         {
-                            m_CtrlManager.UpdateBandwidthValue(1);
-                            m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.Bandwidth, 1);
+                            m_CtrlManager.UpdateBandwidthValue(2);
+                            m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.Bandwidth, 2);
                         }
                         else if (actionParameter == "LOW")
                         {
-                            m_CtrlManager.UpdateBandwidthValue(2);
-                            m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.Bandwidth, 2);
+                            m_CtrlManager.UpdateBandwidthValue(1);
+                            m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.Bandwidth, 1);
                         }
                         else if (actionParameter == "HIGH")
                         {

@@ -1037,8 +1037,8 @@ namespace Zalbevan.LanleTec
             }
         }
         /// <summary>
-        /// No case in UpdateUserCmd calls this method. It writes brightComp, the same field the
-        /// BrightnessComp setter uses.
+        /// No case in UpdateUserCmd calls this method. It writes chromeSuppress, the field the
+        /// picture parser fills.
         /// </summary>
         public void UpdateChromeSuppressValue(in Int16 nValue)
         {
@@ -1046,19 +1046,19 @@ namespace Zalbevan.LanleTec
 
             if (nValue == 0)
             {
-                m_CtrlData.brightComp = "OFF";
+                m_CtrlData.chromeSuppress = "OFF";
             }
             else if (nValue == 1)
             {
-                m_CtrlData.brightComp = "LOW";
+                m_CtrlData.chromeSuppress = "LOW";
             }
             else if (nValue == 2)
             {
-                m_CtrlData.brightComp = "MEDIUM";
+                m_CtrlData.chromeSuppress = "MEDIUM";
             }
             else if (nValue == 3)
             {
-                m_CtrlData.brightComp = "HIGH";
+                m_CtrlData.chromeSuppress = "HIGH";
             }
         }
         public void UpdateColorTemperatureValue(in Int16 nValue)

@@ -459,12 +459,10 @@ namespace Zalbevan.LanleTec
                         UpdateCamControl(in cmd, in subCmd, in nValue, in m_channelNumber);
                     }
                     break;
-                // This case sends the same command pair as ExposureMode, "exposure" and
-                // "ExposureMode".
                 case CtrlCmd.ExtColourGain:
                     {
-                        string cmd = @"exposure";
-                        string subCmd = @"ExposureMode";
+                        string cmd = @"colourmatrix";
+                        string subCmd = @"ExtColourGain";
                         UpdateCamControl(in cmd, in subCmd, in nValue, in m_channelNumber);
                     }
                     break;

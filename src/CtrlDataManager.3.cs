@@ -16,9 +16,9 @@ namespace Zalbevan.LanleTec
             // values.
             try
             {
-                this.m_CtrlData.panSpeed = GetAPIData["panspeed"] ?? "";
-                this.m_CtrlData.tiltSpeed = GetAPIData["tiltspeed"] ?? "";
-                this.m_CtrlData.zoomSpeed = GetAPIData["zoomspeed"] ?? "";
+                this.m_CtrlData.panSpeed = GetAPIData["panspeed"] ?? 0;
+                this.m_CtrlData.tiltSpeed = GetAPIData["tiltspeed"] ?? 0;
+                this.m_CtrlData.zoomSpeed = GetAPIData["zoomspeed"] ?? 0;
                 // Only codes 0 and 1 change focusMode or speedControl; any other value leaves the
                 // previous text in place.
                 if (GetAPIData["focusmode"] == 0)
