@@ -40,7 +40,8 @@ namespace Zalbevan.ControlService
         private readonly HttpListener _listener = new HttpListener();
 
         /// <param name="sourcesJson">{"sources":[{"host_name":..,"version":..,"ip":..,"format":..}, ...]};
-        /// a source may carry initial camera values under the parsers' keys.</param>
+        /// a source may carry initial camera values under the parsers' keys, null leaving that value
+        /// out of the camera's replies.</param>
         /// <param name="log">Gets one line for each request received.</param>
         public ControlService(String sourcesJson, TextWriter log)
         {
@@ -48,7 +49,17 @@ namespace Zalbevan.ControlService
             foreach (var source in this._sources)
             {
                 var camera = new JObject(CameraKeys.Split(' ').Select(key => new JProperty(key, 0)));
-                camera.Merge(new JObject(source.Properties().Where(property => !SourceKeys.Contains(property.Name))));
+                foreach (var property in source.Properties().Where(property => !SourceKeys.Contains(property.Name)))
+                {
+                    if (property.Value.Type == JTokenType.Null)
+                    {
+                        camera.Remove(property.Name);
+                    }
+                    else
+                    {
+                        camera[property.Name] = property.Value;
+                    }
+                }
                 this._cameras[(String)source["host_name"]] = camera;
             }
             this._log = log;
