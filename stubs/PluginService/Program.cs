@@ -92,6 +92,21 @@ namespace Zalbevan
         /// </summary>
         private static String[] Arguments(String line, Int32 count) => line.Split(new[] { ' ' }, count + 2).Skip(2).Concat(Enumerable.Repeat("", count)).Take(count).ToArray();
 
+        /// <summary>
+        /// Reads "rotate FOLDER DIFF PARAM", or says that DIFF is not a whole number.
+        /// </summary>
+        private static Boolean TryRotation(String line, out String parameter, out Int32 diff)
+        {
+            var words = Arguments(line, 2);
+            parameter = words[1];
+            if (Int32.TryParse(words[0], out diff))
+            {
+                return true;
+            }
+            Console.WriteLine("rotate needs a whole number");
+            return false;
+        }
+
         private static String Show(String text) => text == null ? "(null)" : "\"" + text.Replace("\r", "").Replace("\n", "\\n") + "\"";
 
         private static void RunFolderCommand(PluginDynamicFolder folder, String line, String command)
@@ -129,14 +144,12 @@ namespace Zalbevan
                     Console.WriteLine($"drag {drag[0]} {Show(drag[1])}");
                     break;
                 case "rotate":
-                    var rotate = Arguments(line, 2);
-                    if (!Int32.TryParse(rotate[0], out var diff))
+                    if (!TryRotation(line, out var dial, out var diff))
                     {
-                        Console.WriteLine("rotate needs a whole number");
                         return;
                     }
-                    folder.ApplyAdjustment(rotate[1], diff);
-                    Console.WriteLine($"dial {Show(rotate[1])}: {Show(folder.GetAdjustmentValue(rotate[1]))}");
+                    folder.ApplyAdjustment(dial, diff);
+                    Console.WriteLine($"dial {Show(dial)}: {Show(folder.GetAdjustmentValue(dial))}");
                     break;
                 default:
                     Console.WriteLine($"unknown command \"{command}\"");
@@ -166,14 +179,11 @@ namespace Zalbevan
                     Console.WriteLine("reset, value " + Show(adjustment.GetAdjustmentValue(parameter)));
                     break;
                 case "rotate":
-                    var rotate = Arguments(line, 2);
-                    if (!Int32.TryParse(rotate[0], out var diff))
+                    if (TryRotation(line, out var dial, out var diff))
                     {
-                        Console.WriteLine("rotate needs a whole number");
-                        return;
+                        adjustment.ApplyAdjustment(dial, diff);
+                        Console.WriteLine("value " + Show(adjustment.GetAdjustmentValue(dial)));
                     }
-                    adjustment.ApplyAdjustment(rotate[1], diff);
-                    Console.WriteLine("value " + Show(adjustment.GetAdjustmentValue(rotate[1])));
                     break;
                 default:
                     Console.WriteLine($"unknown command \"{command}\" for an adjustment");

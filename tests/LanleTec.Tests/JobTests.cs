@@ -1,5 +1,6 @@
 namespace Zalbevan.LanleTec.Tests
 {
+    using System;
     using System.Linq;
     using Xunit;
     using static CameraService;
@@ -74,87 +75,58 @@ namespace Zalbevan.LanleTec.Tests
         [Fact]
         public void TurningADialClampsToTheModelsRangeSendsTheValueAndShowsItsLabel()
         {
-            var controls = new Controls();
-            try
+            OnExposurePage((controls, service) =>
             {
-                using (var service = new CameraService())
-                {
-                    service.Pick(Cam10At60);
-                    controls.GetButtonPressActionNames(DeviceType.Any).ToList();
-                    controls.ProcessTouchEvent("Exposure", new DeviceTouchEvent(DeviceTouchEventType.Press));
-                    Assert.Contains("GLimit: ", controls.GetEncoderRotateActionNames(DeviceType.Any));
+                Assert.Contains("GLimit: ", controls.GetEncoderRotateActionNames(DeviceType.Any));
 
-                    controls.ApplyAdjustment("GLimit: ", 50);
+                controls.ApplyAdjustment("GLimit: ", 50);
 
-                    Assert.Contains("/?cmd=exposure&subcmd=GainLimit&value=13&idx=1", service.Requests);
-                    Assert.Equal("39 dB", controls.GetAdjustmentValue("GLimit: "));
-                }
-            }
-            finally
-            {
-                controls.m_ActiveChannel = -1;
-            }
+                Assert.Contains("/?cmd=exposure&subcmd=GainLimit&value=13&idx=1", service.Requests);
+                Assert.Equal("39 dB", controls.GetAdjustmentValue("GLimit: "));
+            });
         }
 
         [Fact]
         public void AValueChangedInTheCameraShowsAfterTheNextPoll()
         {
-            var controls = new Controls();
-            try
+            OnExposurePage((controls, service) =>
             {
-                using (var service = new CameraService())
-                {
-                    service.Pick(Cam10At60);
-                    controls.GetButtonPressActionNames(DeviceType.Any).ToList();
-                    controls.ProcessTouchEvent("Exposure", new DeviceTouchEvent(DeviceTouchEventType.Press));
-                    service.ChangeCamera("exposure", "ExposureMode", 3);
-                    service.ChangeCamera("exposure", "Gain", 6);
+                service.ChangeCamera("exposure", "ExposureMode", 3);
+                service.ChangeCamera("exposure", "Gain", 6);
 
-                    Assert.True(Data.UpdateCtrlData());
+                Assert.True(Data.UpdateCtrlData());
 
-                    Assert.Contains("Mode: MANUAL", controls.GetButtonPressActionNames(DeviceType.Any));
-                    Assert.Contains("GLevel: ", controls.GetEncoderRotateActionNames(DeviceType.Any));
-                    Assert.Equal("18 dB", controls.GetAdjustmentValue("GLevel: "));
-                }
-            }
-            finally
-            {
-                controls.m_ActiveChannel = -1;
-            }
+                Assert.Contains("Mode: MANUAL", controls.GetButtonPressActionNames(DeviceType.Any));
+                Assert.Contains("GLevel: ", controls.GetEncoderRotateActionNames(DeviceType.Any));
+                Assert.Equal("18 dB", controls.GetAdjustmentValue("GLevel: "));
+            });
         }
 
         [Fact]
         public void DragsSendTheMoveAndItsStopAndAPresetPressRecallsIt()
         {
             var controls = new Controls();
-            try
+            using (var service = new CameraService())
             {
-                using (var service = new CameraService())
-                {
-                    service.Pick(Cam4);
-                    controls.ProcessTouchEvent("Tele", new DeviceTouchEvent(DeviceTouchEventType.DragBegin));
-                    controls.ProcessTouchEvent("Tele", new DeviceTouchEvent(DeviceTouchEventType.DragEnd));
-                    controls.ProcessTouchEvent("downright", new DeviceTouchEvent(DeviceTouchEventType.DragBegin));
-                    controls.ProcessTouchEvent("downright", new DeviceTouchEvent(DeviceTouchEventType.DragEnd));
-                    controls.ProcessTouchEvent("Preset", new DeviceTouchEvent(DeviceTouchEventType.Press));
-                    controls.ProcessTouchEvent("5", new DeviceTouchEvent(DeviceTouchEventType.Press));
-                    controls.ProcessTouchEvent("Save", new DeviceTouchEvent(DeviceTouchEventType.Press));
+                service.Pick(Cam4);
+                controls.ProcessTouchEvent("Tele", new DeviceTouchEvent(DeviceTouchEventType.DragBegin));
+                controls.ProcessTouchEvent("Tele", new DeviceTouchEvent(DeviceTouchEventType.DragEnd));
+                controls.ProcessTouchEvent("downright", new DeviceTouchEvent(DeviceTouchEventType.DragBegin));
+                controls.ProcessTouchEvent("downright", new DeviceTouchEvent(DeviceTouchEventType.DragEnd));
+                controls.ProcessTouchEvent("Preset", new DeviceTouchEvent(DeviceTouchEventType.Press));
+                controls.ProcessTouchEvent("5", new DeviceTouchEvent(DeviceTouchEventType.Press));
+                controls.ProcessTouchEvent("Save", new DeviceTouchEvent(DeviceTouchEventType.Press));
 
-                    Assert.Equal(new[]
-                    {
-                        "/?cmd=ptz&subcmd=zoom&value=1&idx=1",
-                        "/?cmd=ptz&subcmd=zoomstop&value=1&idx=1",
-                        "/?cmd=ptz&subcmd=pantilt&xvalue=1&yvalue=1&idx=1",
-                        "/?cmd=ptz&subcmd=pantiltstop&idx=1",
-                        "/?cmd=preset&subcmd=recall&value=5&idx=1",
-                        "/?cmd=preset&subcmd=recall&value=5&idx=1",
-                        "/?cmd=preset&subcmd=save&value=1&idx=1",
-                    }, service.Requests.SkipWhile(request => !request.Contains("cmd=ptz")));
-                }
-            }
-            finally
-            {
-                controls.m_ActiveChannel = -1;
+                Assert.Equal(new[]
+                {
+                    "/?cmd=ptz&subcmd=zoom&value=1&idx=1",
+                    "/?cmd=ptz&subcmd=zoomstop&value=1&idx=1",
+                    "/?cmd=ptz&subcmd=pantilt&xvalue=1&yvalue=1&idx=1",
+                    "/?cmd=ptz&subcmd=pantiltstop&idx=1",
+                    "/?cmd=preset&subcmd=recall&value=5&idx=1",
+                    "/?cmd=preset&subcmd=recall&value=5&idx=1",
+                    "/?cmd=preset&subcmd=save&value=1&idx=1",
+                }, service.Requests.SkipWhile(request => !request.Contains("cmd=ptz")));
             }
         }
 
@@ -169,6 +141,29 @@ namespace Zalbevan.LanleTec.Tests
 
             counter.RunCommand("");
             Assert.Equal("0", counter.GetAdjustmentValue(""));
+        }
+
+        /// <summary>
+        /// Opens Controls on the Exposure page of a version 10 camera, runs the job, then stops
+        /// the folder's polling.
+        /// </summary>
+        private static void OnExposurePage(Action<Controls, CameraService> job)
+        {
+            var controls = new Controls();
+            try
+            {
+                using (var service = new CameraService())
+                {
+                    service.Pick(Cam10At60);
+                    controls.GetButtonPressActionNames(DeviceType.Any).ToList();
+                    controls.ProcessTouchEvent("Exposure", new DeviceTouchEvent(DeviceTouchEventType.Press));
+                    job(controls, service);
+                }
+            }
+            finally
+            {
+                controls.m_ActiveChannel = -1;
+            }
         }
     }
 }
