@@ -79,9 +79,9 @@ namespace Zalbevan
         private BitmapImage _background;
         private String _text;
 
-        public BitmapBuilder(PluginImageSize imageSize) => this.ImageSize = imageSize;
-
-        public PluginImageSize ImageSize { get; }
+        public BitmapBuilder(PluginImageSize imageSize)
+        {
+        }
 
         public void SetBackgroundImage(BitmapImage image) => this._background = image;
 
@@ -223,13 +223,11 @@ namespace Zalbevan
         protected PluginDynamicAdjustment(String displayName, String description, String groupName, Boolean hasReset)
         {
             this.DisplayName = displayName;
-            this.Description = description;
             this.GroupName = groupName;
             this.HasReset = hasReset;
         }
 
         public String DisplayName { get; }
-        public String Description { get; }
         public String GroupName { get; }
         public Boolean HasReset { get; }
 
