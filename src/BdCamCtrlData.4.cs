@@ -411,13 +411,12 @@ namespace Zalbevan.LanleTec
                 this.m_CtrlManager.m_CtrlData.irisLevel += diff;
 
                 // Versions 4 to 9 cap at 17, versions 10 to 12 cap at 25, and the rest cap at 13.
-                // On versions 4 to 10 and 12 a reading below 5 closes the iris (0); version 11
-                // stops at 5.
+                // The value a low reading is set to also differs by version.
                 if (pluginver == 6 || pluginver == 7 || pluginver == 8 || pluginver == 9 || pluginver == 4 || pluginver == 5)
                 {
                     if (this.m_CtrlManager.m_CtrlData.irisLevel < 5)
                     {
-                        this.m_CtrlManager.m_CtrlData.irisLevel = 0;
+                        this.m_CtrlManager.m_CtrlData.irisLevel = 4;
                     }
                     else if (this.m_CtrlManager.m_CtrlData.irisLevel > 17)
                     {
