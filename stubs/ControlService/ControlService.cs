@@ -152,8 +152,9 @@ namespace Zalbevan.ControlService
                 return camera;
             }
 
-            // A setting, move, stop or preset command: stored under its name for this camera.
-            camera[subCommand ?? ""] = query["value"] != null
+            // A setting, move, stop or preset command: stored under its name for this camera. The
+            // extended exposure level of versions 4-9 is the camera's ExposureCompLevel.
+            camera[subCommand == "ExtExposureCompLevel" ? "ExposureCompLevel" : subCommand ?? ""] = query["value"] != null
                 ? Value(query["value"])
                 : new JObject(query.AllKeys.Except(new[] { "cmd", "subcmd", "idx" }).Select(key => new JProperty(key, Value(query[key]))));
             return Ok();

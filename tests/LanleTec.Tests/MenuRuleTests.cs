@@ -106,17 +106,20 @@ namespace Zalbevan.LanleTec.Tests
         }
 
         [Fact]
-        public void TheIrisOfVersions4To9ClosesBelowItsFirstPosition()
+        public void OnVersions4To9TheIrisReopensInOneStepAndTheExposureLevelHoldsAfterAPoll()
         {
             using (var service = new CameraService())
             {
                 service.Pick(Cam4);
 
-                Data.ApplyAdjustment("ILevel: ", 5);
                 Data.ApplyAdjustment("ILevel: ", -1);
-
                 Assert.Equal("CLOSE", Data.GetAdjustmentValue("ILevel: "));
-                Assert.Equal("/?cmd=exposure&subcmd=Iris&value=0&idx=1", service.Requests.Last());
+                Data.ApplyAdjustment("ILevel: ", 1);
+                Assert.Equal("/?cmd=exposure&subcmd=Iris&value=5&idx=1", service.Requests.Last());
+
+                Data.ApplyAdjustment("ECLevel: ", 3);
+                Assert.True(Data.UpdateCtrlData());
+                Assert.Equal("-125", Data.GetAdjustmentValue("ECLevel: "));
             }
         }
 
