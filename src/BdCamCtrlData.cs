@@ -74,6 +74,11 @@ namespace Zalbevan.LanleTec
         public void SetActiveChannel(int nChannelNo)
         {
             m_ActiveChannel = nChannelNo;
+            // The control manager follows as after a pick: the slot's stored source sets its
+            // channel and start page and clears the menu selections. Outside 1..4 there is no slot.
+            if (1 <= nChannelNo && 4 >= nChannelNo)
+                SetSource(nChannelNo - 1, m_ChannelInfo[nChannelNo - 1].HostName(), m_ChannelInfo[nChannelNo - 1].Format(),
+                    m_ChannelInfo[nChannelNo - 1].IP(), m_ChannelInfo[nChannelNo - 1].CamVersion());
         }
 
         public string GetSource(in int nChannelNumber)

@@ -43,7 +43,7 @@ namespace Zalbevan.LanleTec
             BdCamCtrlData.Instance.GetChannelInformation(ref hostname, ref format);
 
             // "None" is stored without a format suffix, which matches the "None" that
-            // GetCommandImage produces for an empty host name.
+            // GetCommandImage produces for an empty host name or "None".
             if (0 == String.Compare(hostname, "None"))
             {
                 m_SelectedSource = hostname;
@@ -75,7 +75,7 @@ namespace Zalbevan.LanleTec
         public override BitmapImage GetCommandImage(String actionParameter, PluginImageSize imageSize)
         {
             String selectedSource = "";
-            if (actionParameter.Split('/')[0]=="")
+            if (actionParameter.Split('/')[0] == "" || actionParameter.Split('/')[0] == "None")
             {
                 selectedSource = "None";
             }

@@ -66,12 +66,12 @@ namespace Zalbevan.LanleTec
 
         /// <summary>
         /// Field [0] of the parameter is the host and [3] is the format. An empty host is treated
-        /// as "None". Only the selected source is drawn.
+        /// as "None", and so is the host "None". Only the selected source is drawn.
         /// </summary>
         public override BitmapImage GetCommandImage(String actionParameter, PluginImageSize imageSize)
         {
             String selectedSource = "";
-            if (actionParameter.Split('/')[0] == "")
+            if (actionParameter.Split('/')[0] == "" || actionParameter.Split('/')[0] == "None")
             {
                 selectedSource = "None";
             }

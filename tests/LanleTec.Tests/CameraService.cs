@@ -87,5 +87,11 @@ namespace Zalbevan.LanleTec.Tests
         }
 
         public static List<String> Buttons() => Data.PageList();
+
+        /// <summary>
+        /// Creates a folder by its class name as the host does, Channel2 to Channel4 being internal.
+        /// </summary>
+        public static PluginDynamicFolder Folder(String name) =>
+            (PluginDynamicFolder)Activator.CreateInstance(typeof(Channel1).Assembly.GetType("Zalbevan.LanleTec." + name), nonPublic: true);
     }
 }

@@ -28,9 +28,17 @@ namespace Zalbevan.LanleTec.Tests
                 Assert.Contains("/?cmd=source&subcmd=connect&idx=1&hname=CAM-10&format=1080p24", service.Requests);
                 Assert.True(channel.CloseRequested);
 
+                // Listing channel 1 after a pick on channel 2 makes channel 1's camera take the presses and turns.
+                Folder("Channel2").RunCommand(Cam4);
                 channel.GetButtonPressActionNames(DeviceType.Any).ToList();
                 Assert.Equal("CAM-10", channel.GetCommandImage(Cam10, PluginImageSize.Standard)?.Text);
                 Assert.Null(channel.GetCommandImage(Cam4, PluginImageSize.Standard));
+                Press("Picture", "Flip: Off", "Back");
+                Data.ApplyAdjustment("WDR: ", 1);
+                Assert.Equal(new[] { "/?cmd=picture&subcmd=Flip&value=1&idx=1", "/?cmd=picture&subcmd=WideDynamicRange&value=1&idx=1" }, service.Requests.Where(request => request.Contains("&value=")));
+
+                var empty = Folder("Channel3");
+                Assert.NotNull(empty.GetCommandImage(empty.GetButtonPressActionNames(DeviceType.Any).First(), PluginImageSize.Standard));
             }
         }
 
