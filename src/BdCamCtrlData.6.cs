@@ -175,18 +175,7 @@ namespace Zalbevan.LanleTec
                         m_CtrlManager.m_CtrlData.expModeSelection = true;
                         // Exposure opens on the full-auto page of the model's group, as the
                         // FULL-AUTO selection below does.
-                        if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
-                        {
-                            m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto1);
-                        }
-                        else if (deviceModelNumber == 0 || deviceModelNumber == 1 || deviceModelNumber == 2 || deviceModelNumber == 3)
-                        {
-                            m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto2);
-                        }
-                        else
-                        {
-                            m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto3);
-                        }
+                        m_CtrlManager.SetCurrentPage(FullAutoExposurePage(deviceModelNumber));
 
                     }
                     else if (actionParameter.StartsWith("Tr_Mode"))
@@ -819,18 +808,7 @@ namespace Zalbevan.LanleTec
                         {
                             m_CtrlManager.UpdateExposureModeValue(0);
                             m_CtrlManager.UpdateCamCtrlCmd(CtrlDataManager.CtrlCmd.ExposureMode, 0);
-                            if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
-                            {
-                                m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto1);
-                            }
-                            else if (deviceModelNumber == 0 || deviceModelNumber == 1 || deviceModelNumber == 2 || deviceModelNumber == 3)
-                            {
-                                m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto2);
-                            }
-                            else
-                            {
-                                m_CtrlManager.SetCurrentPage(Pages.exposurePageFullAuto3);
-                            }
+                            m_CtrlManager.SetCurrentPage(FullAutoExposurePage(deviceModelNumber));
                         }
                         else if (actionParameter == "MANUAL")
                         {
@@ -1623,6 +1601,20 @@ namespace Zalbevan.LanleTec
 
             else
                 return true;
+        }
+
+        /// <summary>
+        /// The full-auto exposure page of a model group: exposurePageFullAuto1 for 10 to 12,
+        /// exposurePageFullAuto2 for 0 to 3, and exposurePageFullAuto3 for all other models.
+        /// </summary>
+        private static Pages FullAutoExposurePage(int deviceModelNumber)
+        {
+            if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
+                return Pages.exposurePageFullAuto1;
+            else if (deviceModelNumber == 0 || deviceModelNumber == 1 || deviceModelNumber == 2 || deviceModelNumber == 3)
+                return Pages.exposurePageFullAuto2;
+            else
+                return Pages.exposurePageFullAuto3;
         }
     }
 }
