@@ -44,9 +44,9 @@ namespace Zalbevan.LanleTec
             // still yields a one-entry list.
             sourceList.Add("None/-1/None/None");
 
-            // The null check stops the loop when the request or parse failed; a reply without
-            // "sources" throws here instead.
-            for (int i = 0; jsonObj != null && i < jsonObj["sources"].Count; i++)
+            // The null checks stop the loop when the request or parse failed or the reply has no
+            // "sources".
+            for (int i = 0; jsonObj != null && jsonObj["sources"] != null && i < jsonObj["sources"].Count; i++)
             {
                 sData = jsonObj["sources"][i]["host_name"] + "/" + jsonObj["sources"][i]["version"] + "/" + jsonObj["sources"][i]["ip"] + "/" + jsonObj["sources"][i]["format"];
                 sourceList.Add(sData);

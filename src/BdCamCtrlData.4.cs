@@ -345,7 +345,7 @@ namespace Zalbevan.LanleTec
                 {
                     if (this.m_CtrlManager.m_CtrlData.brightLevel < 5)
                     {
-                        this.m_CtrlManager.m_CtrlData.brightLevel = 0;
+                        this.m_CtrlManager.m_CtrlData.brightLevel = diff > 0 ? 5 : 0;
                     }
                     else if (this.m_CtrlManager.m_CtrlData.brightLevel > 31)
                     {
@@ -371,7 +371,7 @@ namespace Zalbevan.LanleTec
                         {
                             if (this.m_CtrlManager.m_CtrlData.brightLevel < 5)
                             {
-                                this.m_CtrlManager.m_CtrlData.brightLevel = 0;
+                                this.m_CtrlManager.m_CtrlData.brightLevel = diff > 0 ? 5 : 0;
                             }
                             else if (this.m_CtrlManager.m_CtrlData.brightLevel > 41)
                             {
@@ -442,7 +442,7 @@ namespace Zalbevan.LanleTec
                         {
                             if (this.m_CtrlManager.m_CtrlData.irisLevel < 5)
                             {
-                                this.m_CtrlManager.m_CtrlData.irisLevel = 0;
+                                this.m_CtrlManager.m_CtrlData.irisLevel = diff > 0 ? 5 : 0;
                             }
                             else if (this.m_CtrlManager.m_CtrlData.irisLevel > 25)
                             {

@@ -75,10 +75,9 @@ namespace Zalbevan.LanleTec
                     else if (actionParameter.StartsWith("Back"))
                     {
                         // Back returns to the model's start page and clears every menu selection
-                        // flag listed here. levelSelection, rangeSelection, wbSelection,
-                        // irFilterSelection, chromaSelection and highCompSelection are not cleared
-                        // here; they stay set until their own branches reset them or they are
-                        // overwritten.
+                        // flag listed here. wbSelection, irFilterSelection and chromaSelection are
+                        // not cleared here; they stay set until their own branches reset them or
+                        // they are overwritten.
                         m_CtrlManager.SetCurrentPage(m_CtrlManager.SetInitialPageBasedOnVersion(deviceModelNumber));
                         m_CtrlManager.m_CtrlData.gammaModeSelection = false;
                         m_CtrlManager.m_CtrlData.detailModeSelection = false;
@@ -91,6 +90,9 @@ namespace Zalbevan.LanleTec
                         m_CtrlManager.m_CtrlData.ptzModeSelection = false;
                         m_CtrlManager.m_CtrlData.expModeSelection = false;
                         m_CtrlManager.m_CtrlData.trackingSelection = false;
+                        m_CtrlManager.m_CtrlData.levelSelection = false;
+                        m_CtrlManager.m_CtrlData.rangeSelection = false;
+                        m_CtrlManager.m_CtrlData.highCompSelection = false;
                     }                                      
                     else if (actionParameter.StartsWith("Colour Matrix"))
                     {
@@ -334,11 +336,16 @@ namespace Zalbevan.LanleTec
                         HttpClient httpClientReq = new HttpClient();
                         httpClientReq.BaseAddress = new Uri("http://localhost:7080/?cmd=preset&subcmd=recall&value=" + actionParameter+"&idx=" + m_ActiveChannel);
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                        // This blocks on .Result while holding m_syncLock. Unlike the drag
-                        // requests, there is no try/catch, so a failed request or an unreachable
-                        // service throws out of this method, and neither the Preset command nor
-                        // presetSelection is applied.
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        // This blocks on .Result while holding m_syncLock. As with the drag
+                        // requests, a failed request or an unreachable service is swallowed and
+                        // the client is released either way.
+                        try
+                        {
+                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        }
+                        catch (Exception)
+                        {
+                        }
                         httpClientReq.Dispose();
                         // The parse cannot fail here because the branch only admits "1" to "9".
                         // Values 1 to 9 fit in a short.

@@ -139,6 +139,9 @@ namespace Zalbevan.LanleTec
             m_CtrlManager.m_CtrlData.ptzModeSelection = false;
             m_CtrlManager.m_CtrlData.expModeSelection = false;
             m_CtrlManager.m_CtrlData.trackingSelection = false;
+            m_CtrlManager.m_CtrlData.levelSelection = false;
+            m_CtrlManager.m_CtrlData.rangeSelection = false;
+            m_CtrlManager.m_CtrlData.highCompSelection = false;
         }
     }
 }

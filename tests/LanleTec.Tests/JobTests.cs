@@ -2,6 +2,8 @@ namespace Zalbevan.LanleTec.Tests
 {
     using System;
     using System.Linq;
+    using System.Net;
+    using System.Text;
     using Xunit;
     using static CameraService;
 
@@ -43,9 +45,22 @@ namespace Zalbevan.LanleTec.Tests
         }
 
         [Fact]
-        public void WithTheServiceDownTheSourceListIsJustNone()
+        public void WithTheServiceDownOrAnsweringWithoutSourcesTheSourceListIsJustNone()
         {
             Assert.Equal(new[] { "None/-1/None/None" }, new Channel1().GetButtonPressActionNames(DeviceType.Any));
+
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://localhost:7080/");
+                listener.Start();
+                listener.GetContextAsync().ContinueWith(request =>
+                {
+                    var body = Encoding.UTF8.GetBytes(@"{""status"":""error""}");
+                    request.Result.Response.OutputStream.Write(body, 0, body.Length);
+                    request.Result.Response.Close();
+                });
+                Assert.Equal(new[] { "None/-1/None/None" }, Data.GetSourceList());
+            }
         }
 
         [Fact]
@@ -136,6 +151,9 @@ namespace Zalbevan.LanleTec.Tests
                     "/?cmd=preset&subcmd=save&value=1&idx=1",
                 }, service.Requests.SkipWhile(request => !request.Contains("cmd=ptz")));
             }
+
+            // With the service gone, a preset press is still taken.
+            Assert.True(controls.ProcessTouchEvent("5", new DeviceTouchEvent(DeviceTouchEventType.Press)));
         }
 
         [Fact]

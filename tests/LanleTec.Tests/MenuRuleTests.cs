@@ -70,7 +70,7 @@ namespace Zalbevan.LanleTec.Tests
         }
 
         [Fact]
-        public void ACompLevelChoiceDoesNotCatchALaterHighlightLevel()
+        public void AChoicePageChosenOnOrLeftDoesNotCatchALaterLevelPress()
         {
             using (var service = new CameraService())
             {
@@ -83,6 +83,19 @@ namespace Zalbevan.LanleTec.Tests
                 Assert.Equal(Pages.picturePage3, Data.GetCurrentPage());
                 Assert.Equal("/?cmd=picture&subcmd=HLC&value=3&idx=1", service.Requests.Last());
                 Press("Back");
+
+                // Choice pages left without a choice, by a camera pick or by Back.
+                Press("Advanced", "Comp Lvl: HIGH");
+                service.Pick(CamWithCodes);
+                Press("Detail", "Bandwidth: MIDDLE", "LOW", "Back");
+                Press("Gamma", "Range: MID", "Back", "WhiteBalance", "Select: FL-LIGHT", "HIGH SAT", "Back");
+                Press("Picture", "Hlt Comp: Off", "Back", "Picture", "Chroma Suppress: MID", "LOW", "Back");
+                Assert.Equal(new[]
+                {
+                    "/?cmd=detail&subcmd=Bandwidth&value=1&idx=1",
+                    "/?cmd=whitebalance&subcmd=Select&value=4&idx=1",
+                    "/?cmd=picture&subcmd=ChromeSuppress&value=1&idx=1",
+                }, service.Requests.Where(request => request.Contains("&value=")).Skip(2));
             }
         }
 
@@ -106,7 +119,7 @@ namespace Zalbevan.LanleTec.Tests
         }
 
         [Fact]
-        public void OnVersions4To9TheIrisReopensInOneStepAndTheExposureLevelHoldsAfterAPoll()
+        public void OneStepUpLeavesTheIrisAndBrightnessFloorAndOnVersions4To9TheExposureLevelHoldsAfterAPoll()
         {
             using (var service = new CameraService())
             {
@@ -115,11 +128,23 @@ namespace Zalbevan.LanleTec.Tests
                 Data.ApplyAdjustment("ILevel: ", -1);
                 Assert.Equal("CLOSE", Data.GetAdjustmentValue("ILevel: "));
                 Data.ApplyAdjustment("ILevel: ", 1);
-                Assert.Equal("/?cmd=exposure&subcmd=Iris&value=5&idx=1", service.Requests.Last());
+                Data.ApplyAdjustment("BrLevel: ", 1);
 
                 Data.ApplyAdjustment("ECLevel: ", 3);
                 Assert.True(Data.UpdateCtrlData());
                 Assert.Equal("-125", Data.GetAdjustmentValue("ECLevel: "));
+
+                service.Pick(Cam10);
+                Data.ApplyAdjustment("ILevel: ", 1);
+                Data.ApplyAdjustment("BrLevel: ", 1);
+                Assert.Equal(new[]
+                {
+                    "/?cmd=exposure&subcmd=Iris&value=4&idx=1",
+                    "/?cmd=exposure&subcmd=Iris&value=5&idx=1",
+                    "/?cmd=exposure&subcmd=BrightLevel&value=5&idx=1",
+                    "/?cmd=exposure&subcmd=Iris&value=5&idx=1",
+                    "/?cmd=exposure&subcmd=BrightLevel&value=5&idx=1",
+                }, service.Requests.Where(request => request.Contains("&subcmd=Iris") || request.Contains("&subcmd=BrightLevel")));
             }
         }
 
