@@ -152,6 +152,7 @@ namespace Zalbevan.LanleTec
             }
             catch (Exception)
             {
+                client.Dispose();
                 return "Exception";
             }
 

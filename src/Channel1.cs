@@ -42,11 +42,11 @@ namespace Zalbevan.LanleTec
             BdCamCtrlData.Instance.SetActiveChannel(1);
             BdCamCtrlData.Instance.GetChannelInformation(ref hostname, ref format);
 
-            // "None" is stored without a format suffix, which matches the "None" that
-            // GetCommandImage produces for an empty host name or "None".
-            if (0 == String.Compare(hostname, "None"))
+            // An empty host or "None" is stored as "None" without a format suffix, which matches
+            // the "None" that GetCommandImage produces for them.
+            if (hostname == "" || 0 == String.Compare(hostname, "None"))
             {
-                m_SelectedSource = hostname;
+                m_SelectedSource = "None";
             }
             else
             {
@@ -110,7 +110,7 @@ namespace Zalbevan.LanleTec
             // the service is 1-based (1). Field [1] must parse as an int, or this line throws
             // before any request is sent.
             ctrlData.SetSource(nChanNum, actionParameter.Split('/')[0], actionParameter.Split('/')[3], actionParameter.Split('/')[2],  int.Parse(actionParameter.Split('/')[1]));
-            m_SelectedSource = actionParameter.Split('/')[0];
+            m_SelectedSource = actionParameter.Split('/')[0] == "" ? "None" : actionParameter.Split('/')[0];
             if (0 != String.Compare(m_SelectedSource, "None"))
             {
                 m_SelectedSource = m_SelectedSource + "(" + actionParameter.Split('/')[3] + ")";

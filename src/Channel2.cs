@@ -40,9 +40,9 @@ namespace Zalbevan.LanleTec
             BdCamCtrlData.Instance.SetActiveChannel(2);
             BdCamCtrlData.Instance.GetChannelInformation(ref hostname, ref format);
 
-            if (0 == String.Compare(hostname, "None"))
+            if (hostname == "" || 0 == String.Compare(hostname, "None"))
             {
-                m_SelectedSource = hostname;
+                m_SelectedSource = "None";
             }
             else
             {
@@ -106,7 +106,7 @@ namespace Zalbevan.LanleTec
 
             // Field [1] must parse as an int, or this throws before the request is sent.
             ctrlData.SetSource(nChanNum, actionParameter.Split('/')[0], actionParameter.Split('/')[3], actionParameter.Split('/')[2], int.Parse(actionParameter.Split('/')[1]));
-            m_SelectedSource = actionParameter.Split('/')[0];
+            m_SelectedSource = actionParameter.Split('/')[0] == "" ? "None" : actionParameter.Split('/')[0];
             if (0 != String.Compare(m_SelectedSource, "None"))
             {
                 m_SelectedSource = m_SelectedSource + "(" + actionParameter.Split('/')[3] + ")";

@@ -37,8 +37,9 @@ namespace Zalbevan.LanleTec
                      // Any parse failure also ends in the catch, so obj is passed on only when it
                      // parsed.
                      obj = JsonConvert.DeserializeObject<Newtonsoft.Json.Linq.JObject>(task.Result);
-                    // This is reached only when the fetch and the parse both completed.
-                    bCmdOK = true;
+                    // This is reached only when the fetch and the parse both completed. An empty
+                    // body parses to null and counts as a failure.
+                    bCmdOK = obj != null;
 
                 }
                 catch (Exception ex)
