@@ -19,7 +19,7 @@ namespace Zalbevan.LanleTec
         {
             // The version number selects which camera model's ranges apply. Several parameters
             // below use different bounds for different version groups.
-            Int32 pluginver = GetVersion();
+            Int32 deviceModelNumber = GetVersion();
             if (actionParameter.StartsWith("ECLevel"))
             {
                 // The step is applied before the version check, so both range branches clamp the
@@ -28,7 +28,7 @@ namespace Zalbevan.LanleTec
 
                 // Versions 4 to 9 use the extended command, ExtExposureCompLevel, with a 0..255
                 // range. Every other version uses ExposureCompLevel with a 0..14 range.
-                if (pluginver == 6 || pluginver == 7 || pluginver == 8 || pluginver == 9 || pluginver == 4 || pluginver == 5)
+                if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                 {
                     if (this.m_CtrlManager.m_CtrlData.expCompLevel < 0)
                     {
@@ -91,7 +91,7 @@ namespace Zalbevan.LanleTec
             else if (actionParameter.StartsWith("SSLimit"))
             {
                 // Versions 10 to 12 allow 6..17. All other versions allow 1..6.
-                if (pluginver == 10 || pluginver == 11 || pluginver == 12)
+                if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                 {
                     this.m_CtrlManager.m_CtrlData.shutterLimit += diff;
 
@@ -163,7 +163,7 @@ namespace Zalbevan.LanleTec
 
                 // Versions 10 to 12 cap the gain limit at 13, others at 15. The floor is 4 for
                 // every version.
-                if (pluginver == 10 || pluginver == 11 || pluginver == 12)
+                if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                 {
                     if (this.m_CtrlManager.m_CtrlData.gainLimit < 4)
                     {
@@ -285,7 +285,7 @@ namespace Zalbevan.LanleTec
 
                 // Version 3 allows 5..21. Versions 10 to 12 allow 6..33. All other versions allow
                 // 0..21.
-                if (pluginver == 3)
+                if (deviceModelNumber == 3)
                 {
                     if (this.m_CtrlManager.m_CtrlData.shutterSpeed < 5)
                     {
@@ -298,7 +298,7 @@ namespace Zalbevan.LanleTec
                 }
                 else
                 {
-                    if (pluginver == 10 || pluginver == 11 || pluginver == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (this.m_CtrlManager.m_CtrlData.shutterSpeed < 6)
                         {
@@ -341,7 +341,7 @@ namespace Zalbevan.LanleTec
 
                 // Versions 4 to 9 allow up to 31, version 11 allows 5..37, versions 10 and 12
                 // allow up to 41, and the rest allow 0..27.
-                if (pluginver == 6 || pluginver == 7 || pluginver == 8 || pluginver == 9 || pluginver == 4 || pluginver == 5)
+                if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                 {
                     if (this.m_CtrlManager.m_CtrlData.brightLevel < 5)
                     {
@@ -354,9 +354,9 @@ namespace Zalbevan.LanleTec
                 }
                 else
                 {
-                    if (pluginver == 10 || pluginver == 11 || pluginver == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
-                        if (pluginver == 11)
+                        if (deviceModelNumber == 11)
                         {
                             if (this.m_CtrlManager.m_CtrlData.brightLevel < 5)
                             {
@@ -412,7 +412,7 @@ namespace Zalbevan.LanleTec
 
                 // Versions 4 to 9 cap at 17, versions 10 to 12 cap at 25, and the rest cap at 13.
                 // The value a low reading is set to also differs by version.
-                if (pluginver == 6 || pluginver == 7 || pluginver == 8 || pluginver == 9 || pluginver == 4 || pluginver == 5)
+                if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                 {
                     if (this.m_CtrlManager.m_CtrlData.irisLevel < 5)
                     {
@@ -425,9 +425,9 @@ namespace Zalbevan.LanleTec
                 }
                 else
                 {
-                    if (pluginver == 10 || pluginver == 11 || pluginver == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
-                        if (pluginver == 11)
+                        if (deviceModelNumber == 11)
                         {
                             if (this.m_CtrlManager.m_CtrlData.irisLevel < 5)
                             {
@@ -482,7 +482,7 @@ namespace Zalbevan.LanleTec
 
                 // For versions 4 to 9, gain cannot exceed the stored gainLimit. For example, with
                 // gainLimit at 10, a gain of 9 plus 2 becomes 10.
-                if (pluginver == 6 || pluginver == 7 || pluginver == 8 || pluginver == 9 || pluginver == 4 || pluginver == 5)
+                if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                 {
                     if (this.m_CtrlManager.m_CtrlData.gainLevel < 1)
                     {
@@ -498,7 +498,7 @@ namespace Zalbevan.LanleTec
                     // For versions 10 to 12, the range depends on the exposure mode. In the listed
                     // modes the cap is gainLimit. Otherwise the cap comes from the
                     // high-sensitivity setting.
-                    if (pluginver == 10 || pluginver == 11 || pluginver == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         // The mode strings are compared exactly and are case-sensitive. Any other
                         // mode text falls through to the high-sensitivity branch.
@@ -1767,7 +1767,7 @@ namespace Zalbevan.LanleTec
                 this.m_CtrlManager.m_CtrlData.highlightMask += diff;
 
                 // Version 4 caps the highlight mask at 3; other versions cap it at 15.
-                if (pluginver == 4)
+                if (deviceModelNumber == 4)
                 {
                     if (this.m_CtrlManager.m_CtrlData.highlightMask < 0)
                     {
@@ -1808,7 +1808,7 @@ namespace Zalbevan.LanleTec
                 this.m_CtrlManager.m_CtrlData.contrast += diff;
 
                 // Version 4 allows contrast up to 255; other versions allow up to 15.
-                if (pluginver == 4)
+                if (deviceModelNumber == 4)
                 {
                     if (this.m_CtrlManager.m_CtrlData.contrast < 0)
                     {
@@ -1849,7 +1849,7 @@ namespace Zalbevan.LanleTec
                 this.m_CtrlManager.m_CtrlData.gamma += diff;
 
                 // Versions 0 to 3 allow gamma 0..4; other versions only allow 0 or 1.
-                if (pluginver == 0 || pluginver == 1 || pluginver == 2 || pluginver == 3)
+                if (deviceModelNumber == 0 || deviceModelNumber == 1 || deviceModelNumber == 2 || deviceModelNumber == 3)
                 {
                     if (this.m_CtrlManager.m_CtrlData.gamma < 0)
                     {
@@ -1890,7 +1890,7 @@ namespace Zalbevan.LanleTec
                 this.m_CtrlManager.m_CtrlData.sharpness += diff;
 
                 // Versions 0 to 3 allow 0..15; other versions allow 0..255.
-                if (pluginver == 0 || pluginver == 1 || pluginver == 2 || pluginver == 3)
+                if (deviceModelNumber == 0 || deviceModelNumber == 1 || deviceModelNumber == 2 || deviceModelNumber == 3)
                 {
                     if (this.m_CtrlManager.m_CtrlData.sharpness < 0)
                     {

@@ -15,11 +15,11 @@ namespace Zalbevan.LanleTec
         /// </summary>
         public IEnumerable<String> GetEncoderRotateActionNames()
         {
-            // k is read once per call and drives every generation test below. The code tests it in
-            // three bands: 0 to 3, 4 to 9 and 10 to 12. Any other value falls to each group's
-            // final else. Adding a generation means adding it to every band test it should join,
-            // because no range comparison is used.
-            int k = GetVersion();
+            // deviceModelNumber is read once per call and drives every generation test below. The
+            // code tests it in three bands: 0 to 3, 4 to 9 and 10 to 12. Any other value falls to
+            // each group's final else. Adding a generation means adding it to every band test it
+            // should join, because no range comparison is used.
+            int deviceModelNumber = GetVersion();
             var actions = new List<string>();
             // *** Generic querying of channel exposure oarameters, ranges, etc for non-PTZ mode selected - different paramater sets based on firmware for cameras registered for control
             if (m_CtrlManager.m_CtrlData.expModeSelection)
@@ -31,7 +31,7 @@ namespace Zalbevan.LanleTec
                 {
                     // Generations 4 to 9 have only page 0 in FULL-AUTO. Page 0 lists five labels,
                     // channel included; other pages get a single empty label.
-                    if (k == 6 || k == 7 || k == 8 || k == 9 || k == 4 || k == 5)
+                    if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                     {
                         if (page == 0)
                         {
@@ -51,7 +51,7 @@ namespace Zalbevan.LanleTec
                             return actions;
                         }
                     }
-                    else if (k == 10 || k == 11 || k == 12)
+                    else if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         // Generations 10 to 12 spread FULL-AUTO over two pages. Page 0 has six
                         // labels including channel, and page 1 has the two speed labels.
@@ -101,7 +101,7 @@ namespace Zalbevan.LanleTec
                 {
                     // MANUAL ignores page. Every page returns the same list, with channel first,
                     // so paging in this mode repeats the same labels.
-                    if (k == 6 || k == 7 || k == 8 || k == 9 || k == 4 || k == 5)
+                    if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                     {
                         actions.Add("Channel: " + m_ActiveChannel.ToString());
                         actions.Add("GLimit: ");
@@ -110,7 +110,7 @@ namespace Zalbevan.LanleTec
                         actions.Add("ShSpeed: ");
                         return actions;
                     }
-                    else if (k == 10 || k == 11 || k == 12)
+                    else if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         // Generations 10 to 12 drop GLimit in MANUAL compared with 4 to 9, so each
                         // label after channel moves up one dial.
@@ -132,7 +132,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.expMode == "SHUTTER-PRI")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         actions.Add("Channel: " + m_ActiveChannel.ToString());
                         actions.Add("AEResp: ");
@@ -141,7 +141,7 @@ namespace Zalbevan.LanleTec
                         actions.Add("ECLevel: ");
                         return actions;
                     }
-                    else if (k == 6 || k == 7 || k == 8 || k == 9 || k == 4 || k == 5)
+                    else if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                     {
                         actions.Add("Channel: " + m_ActiveChannel.ToString());
                         actions.Add("GLimit: ");
@@ -159,7 +159,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.expMode == "IRIS-PRI")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (page == 0)
                         {
@@ -177,7 +177,7 @@ namespace Zalbevan.LanleTec
                             return actions;
                         }
                     }
-                    else if (k == 6 || k == 7 || k == 8 || k == 9 || k == 4 || k == 5)
+                    else if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                     {
                         actions.Add("Channel: " + m_ActiveChannel.ToString());
                         actions.Add("GLimit: ");
@@ -195,7 +195,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.expMode == "BRIGHT")
                 {
-                    if (k == 6 || k == 7 || k == 8 || k == 9 || k == 4 || k == 5)
+                    if (deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9 || deviceModelNumber == 4 || deviceModelNumber == 5)
                     {
                         actions.Add("Channel: " + m_ActiveChannel.ToString());
                         actions.Add("GLimit: ");
@@ -311,7 +311,7 @@ namespace Zalbevan.LanleTec
             {
                 // Generations 0 to 3 and 4 to 9 share pages 0 and 1 exactly. They differ only on
                 // page 2, where 4 to 9 add ECGain and HPhase after YHue.
-                if (k == 0 || k == 1 || k == 2 || k == 3)
+                if (deviceModelNumber == 0 || deviceModelNumber == 1 || deviceModelNumber == 2 || deviceModelNumber == 3)
                 {
                     if (page == 0)
                     {
@@ -344,7 +344,7 @@ namespace Zalbevan.LanleTec
                         return actions;
                     }
                 }
-                else if (k == 4 || k == 5 || k == 6 || k == 7 || k == 8 || k == 9)
+                else if (deviceModelNumber == 4 || deviceModelNumber == 5 || deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9)
                 {
                     if (page == 0)
                     {
@@ -388,7 +388,7 @@ namespace Zalbevan.LanleTec
             // *** Generic querying of channel picture registers for non-PTZ mode selected - different paramater sets based on firmware for cameras registered for control
             else if (m_CtrlManager.m_CtrlData.pictureModeSelection)
             {
-                if (k == 0 || k == 1 || k == 2 || k == 3)
+                if (deviceModelNumber == 0 || deviceModelNumber == 1 || deviceModelNumber == 2 || deviceModelNumber == 3)
                 {
                     if (page == 0)
                     {
@@ -413,7 +413,7 @@ namespace Zalbevan.LanleTec
                     }
 
                 }
-                else if (k == 4)
+                else if (deviceModelNumber == 4)
                 {
                     actions.Add("Channel: " + m_ActiveChannel.ToString());
                     actions.Add("HCMask: ");
@@ -423,7 +423,7 @@ namespace Zalbevan.LanleTec
                     actions.Add("S'ness: ");
                     return actions;
                 }
-                else if (k == 5 || k == 6 || k == 7 || k == 8 || k == 9)
+                else if (deviceModelNumber == 5 || deviceModelNumber == 6 || deviceModelNumber == 7 || deviceModelNumber == 8 || deviceModelNumber == 9)
                 {
                     actions.Add("Channel: " + m_ActiveChannel.ToString());
                     actions.Add("HCMask: ");
@@ -432,7 +432,7 @@ namespace Zalbevan.LanleTec
                     actions.Add("S'ness: ");
                     return actions;
                 }
-                else if (k == 10 || k == 11 || k == 12)
+                else if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                 {
                     actions.Add("Channel: " + m_ActiveChannel.ToString());
                     actions.Add("3D-NR: ");
@@ -452,7 +452,7 @@ namespace Zalbevan.LanleTec
                 {
                     // USER on generations below 10 or above 12 returns the two gain labels without
                     // any channel label, and the same list comes back for every page.
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -504,7 +504,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "AUTO")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -547,7 +547,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "INDOOR")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -588,7 +588,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "OUTDOOR")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -629,7 +629,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "OUTDOOR-AUTO")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -670,7 +670,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "ONEPUSH")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -712,7 +712,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "ATW")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -755,7 +755,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "SVL-AUTO")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -796,7 +796,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "SVL")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -837,7 +837,7 @@ namespace Zalbevan.LanleTec
                 }
                 else if (m_CtrlManager.m_CtrlData.wbMode == "SVL-OUTDOOR-AUTO")
                 {
-                    if (k == 10 || k == 11 || k == 12)
+                    if (deviceModelNumber == 10 || deviceModelNumber == 11 || deviceModelNumber == 12)
                     {
                         if (m_CtrlManager.m_CtrlData.matrix == "On")
                         {
@@ -893,7 +893,7 @@ namespace Zalbevan.LanleTec
             {
                 // Only generation 3 is singled out here. Every other value, including any unknown
                 // one, gets the pan, tilt and zoom speed labels.
-                if (k == 3)
+                if (deviceModelNumber == 3)
                 {
                     actions.Add("Channel: " + m_ActiveChannel.ToString());
                     actions.Add("ZSpeed: ");
