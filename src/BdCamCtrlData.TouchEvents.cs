@@ -341,7 +341,7 @@ namespace Zalbevan.LanleTec
                         // the client is released either way.
                         try
                         {
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
                         }
                         catch (Exception)
                         {
@@ -1301,8 +1301,8 @@ namespace Zalbevan.LanleTec
                         // This blocks the calling thread until the service answers. The body read
                         // is started but never awaited or inspected, so the response content has
                         // no effect.
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {
@@ -1318,8 +1318,8 @@ namespace Zalbevan.LanleTec
                     
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {
@@ -1336,8 +1336,8 @@ namespace Zalbevan.LanleTec
 
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {
@@ -1353,8 +1353,8 @@ namespace Zalbevan.LanleTec
 
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {
@@ -1373,8 +1373,8 @@ namespace Zalbevan.LanleTec
 
                             httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                            Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            Task<String> readTask = response.Content.ReadAsStringAsync();
                         }
                         catch (Exception)
                         {
@@ -1391,8 +1391,8 @@ namespace Zalbevan.LanleTec
 
                             httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                            Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            Task<String> readTask = response.Content.ReadAsStringAsync();
                         }
                         catch (Exception)
                         {
@@ -1409,8 +1409,8 @@ namespace Zalbevan.LanleTec
 
                             httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                            Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            Task<String> readTask = response.Content.ReadAsStringAsync();
                         }
                         catch (Exception)
                         {
@@ -1426,8 +1426,8 @@ namespace Zalbevan.LanleTec
 
                             httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                            Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            Task<String> readTask = response.Content.ReadAsStringAsync();
                         }
                         catch (Exception)
                         {
@@ -1444,8 +1444,8 @@ namespace Zalbevan.LanleTec
 
                             httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                            Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            Task<String> readTask = response.Content.ReadAsStringAsync();
                         }
                         catch (Exception)
                         {
@@ -1461,8 +1461,8 @@ namespace Zalbevan.LanleTec
 
                             httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                            Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            Task<String> readTask = response.Content.ReadAsStringAsync();
                         }
                         catch (Exception)
                         {
@@ -1479,8 +1479,8 @@ namespace Zalbevan.LanleTec
 
                             httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                            Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            Task<String> readTask = response.Content.ReadAsStringAsync();
                         }
                         catch (Exception)
                         {
@@ -1497,8 +1497,8 @@ namespace Zalbevan.LanleTec
 
                             httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                            HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                            Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                            HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                            Task<String> readTask = response.Content.ReadAsStringAsync();
                         }
                         catch (Exception)
                         {
@@ -1523,8 +1523,8 @@ namespace Zalbevan.LanleTec
 
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {
@@ -1541,8 +1541,8 @@ namespace Zalbevan.LanleTec
 
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {
@@ -1559,8 +1559,8 @@ namespace Zalbevan.LanleTec
 
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {
@@ -1576,8 +1576,8 @@ namespace Zalbevan.LanleTec
 
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {
@@ -1595,8 +1595,8 @@ namespace Zalbevan.LanleTec
 
                         httpClientReq.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                        HttpResponseMessage httpResponceReq1 = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
-                        Task<String> taskResult1 = httpResponceReq1.Content.ReadAsStringAsync();
+                        HttpResponseMessage response = httpClientReq.GetAsync(httpClientReq.BaseAddress).Result;
+                        Task<String> readTask = response.Content.ReadAsStringAsync();
                     }
                     catch (Exception)
                     {

@@ -209,7 +209,7 @@ namespace Zalbevan.LanleTec
             m_CtrlData.zoomValue_tracking = nValue;
         }
 
-        private void UpdateCamControl(in string cmd, in string subCmd, in short nValue, in int m_channelNumber)
+        private void UpdateCamControl(in string cmd, in string subCmd, in short nValue, in int nChannelNumber)
         {
             HttpClient httpClient = new HttpClient();
             try
@@ -218,7 +218,7 @@ namespace Zalbevan.LanleTec
                 // must contain only characters that are valid in a URL query. Every caller in this
                 // class passes a fixed literal. nValue is a short, so the value written is always
                 // an optionally signed integer from -32768 to 32767.
-                httpClient.BaseAddress = new Uri("http://localhost:7080/" + "?cmd=" + cmd + "&subcmd=" + subCmd + "&value=" + nValue + "&idx=" + m_channelNumber);
+                httpClient.BaseAddress = new Uri("http://localhost:7080/" + "?cmd=" + cmd + "&subcmd=" + subCmd + "&value=" + nValue + "&idx=" + nChannelNumber);
                 httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 // .Result blocks the calling thread until the request completes or fails. The
                 // response is never read, so a non-success status code from the service is not
