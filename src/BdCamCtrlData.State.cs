@@ -176,13 +176,11 @@ namespace Zalbevan.LanleTec
             int nMeldefenCamVersion = GetVersion();
             if (actionParameter.StartsWith("ECLevel"))
             {
-                // C# has no octal literals, so 004, 009, 010 and 012 are the decimal values 4, 9,
-                // 10 and 12. The leading zeros only align the text.
-                if (nMeldefenCamVersion >= 004 && nMeldefenCamVersion <= 009)
+                if (nMeldefenCamVersion >= 4 && nMeldefenCamVersion <= 9)
                 {
                     return m_controlConsts.expLevel_200.GetValue(m_CtrlManager.m_CtrlData.expCompLevel).ToString();
                 }
-                else if (nMeldefenCamVersion >= 010 && nMeldefenCamVersion <= 012)
+                else if (nMeldefenCamVersion >= 10 && nMeldefenCamVersion <= 12)
                 {
                     return m_controlConsts.expLevel_400.GetValue(m_CtrlManager.m_CtrlData.expCompLevel).ToString();
                 }
@@ -201,11 +199,11 @@ namespace Zalbevan.LanleTec
             }
             else if (actionParameter.StartsWith("GLevel"))
             {
-                if (nMeldefenCamVersion >= 010 && nMeldefenCamVersion <= 012)
+                if (nMeldefenCamVersion >= 10 && nMeldefenCamVersion <= 12)
                 {
                     return m_controlConsts.gainLvl_400.GetValue(m_CtrlManager.m_CtrlData.gainLevel).ToString();
                 }
-                else if (nMeldefenCamVersion >= 004 && nMeldefenCamVersion <= 009)
+                else if (nMeldefenCamVersion >= 4 && nMeldefenCamVersion <= 9)
                 {
                     return m_controlConsts.gainLvl_200.GetValue(m_CtrlManager.m_CtrlData.gainLevel).ToString();
                 }
@@ -216,15 +214,15 @@ namespace Zalbevan.LanleTec
             }
             else if (actionParameter.StartsWith("ILevel"))
             {
-                if (nMeldefenCamVersion >= 004 && nMeldefenCamVersion <= 009)
+                if (nMeldefenCamVersion >= 4 && nMeldefenCamVersion <= 9)
                 {
                     return m_controlConsts.irisLvl_200.GetValue(m_CtrlManager.m_CtrlData.irisLevel).ToString();
                 }
-                else if (nMeldefenCamVersion == 010 || nMeldefenCamVersion == 012)
+                else if (nMeldefenCamVersion == 10 || nMeldefenCamVersion == 12)
                 {
                     return m_controlConsts.irisLvl_400.GetValue(m_CtrlManager.m_CtrlData.irisLevel).ToString();
                 }
-                else if (nMeldefenCamVersion == 011)
+                else if (nMeldefenCamVersion == 11)
                 {
                     return m_controlConsts.irisLvl_4k.GetValue(m_CtrlManager.m_CtrlData.irisLevel).ToString();
                 }
@@ -239,11 +237,11 @@ namespace Zalbevan.LanleTec
             }
             else if (actionParameter.StartsWith("SSLimit"))
             {
-                if (nMeldefenCamVersion >= 004 && nMeldefenCamVersion <= 009)
+                if (nMeldefenCamVersion >= 4 && nMeldefenCamVersion <= 9)
                 {
                     return m_controlConsts.shtrLimit_200.GetValue(m_CtrlManager.m_CtrlData.shutterLimit).ToString();
                 }
-                else if (nMeldefenCamVersion >= 010 && nMeldefenCamVersion <= 012)
+                else if (nMeldefenCamVersion >= 10 && nMeldefenCamVersion <= 12)
                 {
                     // The shutter tables depend on frame rate. This makes a live request to the
                     // control service each time the label is read, rather than using stored data.
@@ -274,11 +272,11 @@ namespace Zalbevan.LanleTec
             }
             else if (actionParameter.StartsWith("GLimit"))
             {
-                if (nMeldefenCamVersion >= 004 && nMeldefenCamVersion <= 009)
+                if (nMeldefenCamVersion >= 4 && nMeldefenCamVersion <= 9)
                 {
                     return m_controlConsts.gainLimit_200.GetValue(m_CtrlManager.m_CtrlData.gainLimit).ToString();
                 }
-                else if (nMeldefenCamVersion >= 010 && nMeldefenCamVersion <= 012)
+                else if (nMeldefenCamVersion >= 10 && nMeldefenCamVersion <= 12)
                 {
                     // The gain limit scale depends on the high sensitivity mode. The comparison is
                     // exact and case-sensitive: only "Off" and "On" pick a table. Any other value
@@ -303,7 +301,7 @@ namespace Zalbevan.LanleTec
             }
             else if (actionParameter.StartsWith("PPosition"))
             {
-                if (nMeldefenCamVersion >= 010 && nMeldefenCamVersion <= 012)
+                if (nMeldefenCamVersion >= 10 && nMeldefenCamVersion <= 12)
                 {
                     // The position value is shown through the same gain level table as GLevel on
                     // the _400 models.
@@ -316,7 +314,7 @@ namespace Zalbevan.LanleTec
             }
             else if (actionParameter.StartsWith("MaxSpeed"))
             {
-                if (nMeldefenCamVersion >= 010 && nMeldefenCamVersion <= 012)
+                if (nMeldefenCamVersion >= 10 && nMeldefenCamVersion <= 12)
                 {
                     String data = CheckVideoFormat();
                     if ((data == "1080p24") || (data == "1080p23.97") || (data == "2160p24") || (data == "2160p23.97"))
@@ -343,7 +341,7 @@ namespace Zalbevan.LanleTec
                 // made even for versions that end up returning null.
                 String data = CheckVideoFormat();
 
-                if (nMeldefenCamVersion >= 010 && nMeldefenCamVersion <= 012)
+                if (nMeldefenCamVersion >= 10 && nMeldefenCamVersion <= 12)
                 {
                     if ((data == "1080p24") || (data == "1080p23.97") || (data == "2160p24") || (data == "2160p23.97"))
                     {
@@ -370,7 +368,7 @@ namespace Zalbevan.LanleTec
                 // from the 60/30 _100 table.
                 String data = CheckVideoFormat();
 
-                if (nMeldefenCamVersion >= 010 && nMeldefenCamVersion <= 012)
+                if (nMeldefenCamVersion >= 10 && nMeldefenCamVersion <= 12)
                 {
                     if ((data == "1080p24") || (data == "1080p23.97") || (data == "2160p24")|| (data == "2160p23.97"))
                     {
@@ -385,7 +383,7 @@ namespace Zalbevan.LanleTec
                         return m_controlConsts.shtrSpeed_6030_400.GetValue(m_CtrlManager.m_CtrlData.shutterSpeed).ToString();
                     }
                 }
-                else if (nMeldefenCamVersion >= 004 && nMeldefenCamVersion <= 009)
+                else if (nMeldefenCamVersion >= 4 && nMeldefenCamVersion <= 9)
                 {
                     if ((data == "1080p50") || (data == "1080i50") || (data == "1080p25") || (data == "720p50") || (data == "720p25"))
                     {

@@ -1,7 +1,5 @@
 namespace Zalbevan.LanleTec
 {
-    using System.Net.Http.Headers;
-    using System.Net.Http.Headers;
     using System;
     using System.Linq;
     using System.Net.NetworkInformation;
