@@ -74,25 +74,12 @@ namespace Zalbevan.LanleTec
                     }
                     else if (actionParameter.StartsWith("Back"))
                     {
-                        // Back returns to the model's start page and clears every menu selection
-                        // flag listed here. wbSelection, irFilterSelection and chromaSelection are
-                        // not cleared here; they stay set until their own branches reset them or
-                        // they are overwritten.
+                        // Back returns to the model's start page and clears the menu selection
+                        // flags. wbSelection, irFilterSelection and chromaSelection are not
+                        // cleared; they stay set until their own branches reset them or they are
+                        // overwritten.
                         m_CtrlManager.SetCurrentPage(m_CtrlManager.SetInitialPageBasedOnVersion(deviceModelNumber));
-                        m_CtrlManager.m_CtrlData.gammaModeSelection = false;
-                        m_CtrlManager.m_CtrlData.detailModeSelection = false;
-                        m_CtrlManager.m_CtrlData.advancedModeSelection = false;
-                        m_CtrlManager.m_CtrlData.externalModeSelection = false;
-                        m_CtrlManager.m_CtrlData.colourMatrixSelection = false;
-                        m_CtrlManager.m_CtrlData.pictureModeSelection = false;
-                        m_CtrlManager.m_CtrlData.wbModeSelection = false;
-                        m_CtrlManager.m_CtrlData.presetSelection= false;
-                        m_CtrlManager.m_CtrlData.ptzModeSelection = false;
-                        m_CtrlManager.m_CtrlData.expModeSelection = false;
-                        m_CtrlManager.m_CtrlData.trackingSelection = false;
-                        m_CtrlManager.m_CtrlData.levelSelection = false;
-                        m_CtrlManager.m_CtrlData.rangeSelection = false;
-                        m_CtrlManager.m_CtrlData.highCompSelection = false;
+                        ClearMenuSelections();
                     }                                      
                     else if (actionParameter.StartsWith("Colour Matrix"))
                     {

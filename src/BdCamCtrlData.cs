@@ -128,6 +128,15 @@ namespace Zalbevan.LanleTec
 
             // Picking a camera, valid or not, always turns off every mode selection so no mode
             // from the previous camera stays open.
+            ClearMenuSelections();
+        }
+
+        /// <summary>
+        /// Turns off the menu selection flags, as a camera pick and Back do. wbSelection,
+        /// irFilterSelection and chromaSelection are not among them.
+        /// </summary>
+        private void ClearMenuSelections()
+        {
             m_CtrlManager.m_CtrlData.gammaModeSelection = false;
             m_CtrlManager.m_CtrlData.detailModeSelection = false;
             m_CtrlManager.m_CtrlData.advancedModeSelection = false;
